@@ -1,0 +1,44 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ObsaDex.Win32;
+
+namespace SupportTool.Main
+{
+	public static class WindowHelper
+	{
+		public static void RestrictToSingleInstance()
+		{
+			var currentRunningProcesses = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly()?.Location));
+
+			// The list includes this process, so more than one entry means another copy is already
+			// running.
+			if (currentRunningProcesses.Length > 1)
+			{
+				var currentProcess = Process.GetCurrentProcess();
+
+				BringProcessToFront(currentRunningProcesses.FirstOrDefault(process => process?.Id != currentProcess.Id));
+
+				currentProcess.Kill();
+			}
+		}
+
+		private static void BringProcessToFront(Process process)
+		{
+			if (process == null)
+			{
+				return;
+			}
+
+			var handle = process.MainWindowHandle;
+			// Bringing a minimized window forward does not restore it, so it is restored first.
+			if (User32.IsIconic(handle))
+			{
+				User32.ShowWindow(handle, ShowWindowCmd.Restore);
+			}
+
+			User32.SetForegroundWindow(handle);
+		}
+	}
+}
