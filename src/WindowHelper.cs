@@ -2,19 +2,23 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using ObsaDex.Win32;
 
 namespace SupportTool.Main
 {
 	public static class WindowHelper
 	{
+		private static Mutex instanceMutex;
+
 		public static void RestrictToSingleInstance()
 		{
 			var currentRunningProcesses = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly()?.Location));
 
-			// The list includes this process, so more than one entry means another copy is already
-			// running.
-			if (currentRunningProcesses.Length > 1)
+			instanceMutex = new Mutex(true, "Global\\SupportTool", out var isFirstInstance);
+
+			// Only the copy that made the mutex stays, even when two copies start at once.
+			if (!isFirstInstance)
 			{
 				var currentProcess = Process.GetCurrentProcess();
 
